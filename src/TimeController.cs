@@ -1,0 +1,63 @@
+using UnityEngine;
+using System.Runtime;
+
+
+public class TimeController : MonoBehaviour {
+   static public float  timers =0 ;
+ public int Level;
+ public  int tmp;
+
+  float DiffVal ;
+  
+  public float startx ;
+  
+  bool TrigForAnim;
+
+	void Start () {
+
+
+
+
+
+
+
+
+ 
+	}
+     
+	// Update is called once per frame
+	void Update () {
+    
+	}
+  void OnGUI () 
+  {
+ 
+  
+     if(Input.GetKeyDown(KeyCode.RightArrow) )
+        {
+        
+         // A right step is taken only while the shifted x stays below 0, and a left step only
+         // while it stays below 5.
+         if(transform.position.x+ DiffVal < 0)
+         {
+            // Y and Z are reset to 0. The offset applied is DiffVal as left by the previous
+            // accepted press, and it starts at 0.
+            transform.position = new Vector3(transform.position.x+ DiffVal, 0,0);
+            DiffVal = 2.5f;
+            TrigForAnim = true;
+         }
+        }
+        if(Input.GetKeyDown(KeyCode.LeftArrow) )
+        {
+        
+         if(transform.position.x+ DiffVal < 5)
+         {
+            transform.position = new Vector3(transform.position.x+ DiffVal, 0,0);
+            DiffVal = -2.5f;
+            TrigForAnim = true;
+         }
+        }
+   
+
+  }
+  }
