@@ -1,0 +1,4 @@
+// The forward speeds of input_Controller, by distance; nothing reads it yet.
+public class DistanceValueList
+{
+}
