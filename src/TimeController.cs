@@ -29,31 +29,28 @@ public class TimeController : MonoBehaviour {
 	void Update () {
     
 	}
-  void OnGUI () 
+  void LateUpdate () 
   {
  
   
      if(Input.GetKeyDown(KeyCode.RightArrow) )
         {
-        
+         DiffVal = 2.5f;
          // A right step is taken only while the shifted x stays below 0, and a left step only
          // while it stays below 5.
          if(transform.position.x+ DiffVal < 0)
          {
-            // Y and Z are reset to 0. The offset applied is DiffVal as left by the previous
-            // accepted press, and it starts at 0.
+            // Y and Z are reset to 0.
             transform.position = new Vector3(transform.position.x+ DiffVal, 0,0);
-            DiffVal = 2.5f;
             TrigForAnim = true;
          }
         }
         if(Input.GetKeyDown(KeyCode.LeftArrow) )
         {
-        
+         DiffVal = -2.5f;
          if(transform.position.x+ DiffVal < 5)
          {
             transform.position = new Vector3(transform.position.x+ DiffVal, 0,0);
-            DiffVal = -2.5f;
             TrigForAnim = true;
          }
         }

@@ -55,7 +55,8 @@ string url;
       {
         for(int i=0;i<4;i++)
         {
-          StartCoroutine(FinishDownload_Image(DataFrmXml[i,2],TextursArr[i],i));
+          if(DataFrmXml[i,2] != null)
+            StartCoroutine(FinishDownload_Image(DataFrmXml[i,2],TextursArr[i],i));
 
         }
         IsTextDwnlodComplt = false;
@@ -106,14 +107,14 @@ IEnumerator FinishDownload(string url) {
 	    xmldoc = doc;
        // Only the first four items and three fields are kept. Extra nodes are ignored, and shorter
        // lists leave the remaining entries null.
-       int itemCount = Mathf.Min(xmldoc.ChildNodes[0].ChildNodes.Count, DataFrmXml.GetLength(0));
+       int itemCount = Mathf.Min(xmldoc.DocumentElement.ChildNodes.Count, DataFrmXml.GetLength(0));
        for(int i=0;i<itemCount;i++) 
 	    {
-          XmlNode item = xmldoc.ChildNodes[0].ChildNodes[i];
+          XmlNode item = xmldoc.DocumentElement.ChildNodes[i];
           int fieldCount = Mathf.Min(item.ChildNodes.Count, DataFrmXml.GetLength(1));
           for(int j=0;j<fieldCount;j++)
           {
-            DataFrmXml[i,j] = item.ChildNodes[j].InnerXml;
+            DataFrmXml[i,j] = item.ChildNodes[j].InnerText;
           }
 	   }
        IsTextDwnlodComplt = true;

@@ -44,15 +44,16 @@ public static class Engine
     static readonly HashSet<Component> started = new();
 
     // One frame: the names pressed (a KeyCode's name is key-down, a button's is button-up),
-    // then Awake and Start for new components, Update and OnGUI for all.
+    // then Awake and Start for new components, Update, LateUpdate and OnGUI for all. OnGUI runs
+    // once per GUI event: at least Layout and Repaint.
     public static void Frame(float deltaTime, params string[] pressed)
     {
         Time.deltaTime = deltaTime;
         Input.pressed = new(pressed);
         var all = scene.SelectMany(g => g.components).ToList();
         foreach (var c in all.Where(started.Add)) { Call(c, "Awake"); Call(c, "Start"); }
-        foreach (var c in all) Call(c, "Update");
-        foreach (var c in all) Call(c, "OnGUI");
+        foreach (var m in new[] { "Update", "LateUpdate", "OnGUI", "OnGUI" })
+            foreach (var c in all) Call(c, m);
     }
 
     internal static void Call(Component c, string method)

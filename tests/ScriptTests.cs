@@ -43,7 +43,7 @@ public class ScriptTests
         var stepper = new GameObject().AddComponent<TimeController>().transform;
         stepper.position = new Vector3(0, 1, 1);
         var keys = new[] { "RightArrow", "LeftArrow", "LeftArrow", "RightArrow" };
-        Assert.Equal(new[] { 0, 0, -2.5f, -5 }, keys.Select(key => { Engine.Frame(0.1f, key); return stepper.position.x; }));
+        Assert.Equal(new[] { 0, -2.5f, -5, -2.5f }, keys.Select(key => { Engine.Frame(0.1f, key); return stepper.position.x; }));
         Assert.Equal(0, stepper.position.y + stepper.position.z);
     }
 
@@ -63,7 +63,7 @@ public class ScriptTests
     }
 
     static void WriteApps(int first, int count) =>
-        File.WriteAllText($"{folder}/apps.xml", "<apps>" + string.Concat(Enumerable.Range(first, count).Select(n =>
+        File.WriteAllText($"{folder}/apps.xml", "<?xml version='1.0'?><apps>" + string.Concat(Enumerable.Range(first, count).Select(n =>
             $"<app><name>a{n}</name><page>p{n}</page><icon>http://apps.example/i{n}.png</icon><x/></app>")) + "</apps>");
 
     [Fact]
@@ -81,8 +81,11 @@ public class ScriptTests
     [Fact]
     public void ShortListLeavesRowsNullAndFramesGoOn()
     {
+        var errors = new StringWriter();
+        Console.SetError(errors);
         var list = AppsList(1);
         Engine.Frame(0.1f);
+        Assert.Empty(errors.ToString());
         Assert.Null(XmlTest.DataFrmXml[1, 0]);
         Assert.Single(list.Icons[0].GetComponents<UITexture>());
     }
