@@ -51,7 +51,7 @@ string url;
        
      // The flag is set once the XML is parsed. Clearing it here starts the four image downloads
      // once per parsed list.
-     if(Input.GetKeyDown(KeyCode.F9) || IsTextDwnlodComplt)
+     if(Input.GetKeyDown(KeyCode.F9) || IsTextDownloadComplete)
       {
         for(int i=0;i<4;i++)
         {
@@ -59,10 +59,10 @@ string url;
             StartCoroutine(FinishDownload_Image(DataFrmXml[i,2],TextursArr[i],i));
 
         }
-        IsTextDwnlodComplt = false;
+        IsTextDownloadComplete = false;
       }       
 	}
-  bool IsTextDwnlodComplt;
+  bool IsTextDownloadComplete;
 
 WWW www;
 XmlDocument xmldoc ;
@@ -117,18 +117,18 @@ IEnumerator FinishDownload(string url) {
             DataFrmXml[i,j] = item.ChildNodes[j].InnerText;
           }
 	   }
-       IsTextDwnlodComplt = true;
+       IsTextDownloadComplete = true;
    }
 
-   IEnumerator FinishDownload_Image(string url,Texture2D TexturToCopy, int no ) {
+   IEnumerator FinishDownload_Image(string url,Texture2D TextureToCopy, int no ) {
 
          WWW hs_get2 = new WWW(url);
          yield return hs_get2;
 
   	     // The parameter is a local copy of the reference, so only the array store keeps the
   	     // texture.
-  	     TexturToCopy  = hs_get2.texture;
-     TextursArr[no]  = TexturToCopy;
+  	     TextureToCopy  = hs_get2.texture;
+     TextursArr[no]  = TextureToCopy;
           UITexture   ut  =    NGUITools.AddWidget<UITexture>(Icons[no]);
          ut.material = new Material(Shader.Find("Unlit/Transparent Colored"));
      ut.material.mainTexture = TextursArr[no];
