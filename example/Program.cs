@@ -25,7 +25,7 @@ while ((line = Console.ReadLine()) != null)
     {
         // The widget added last is the one on top.
         var shown = icons[i].GetComponents<UITexture>().LastOrDefault()?.material.mainTexture.bytes.Length;
-        Console.WriteLine($"  {XmlTest.DataFrmXml[i, 0]} {XmlTest.DataFrmXml[i, 1]} {XmlTest.DataFrmXml[i, 2]} {shown} bytes");
+        Console.WriteLine($"  {XmlTest.DataFromXml[i, 0]} {XmlTest.DataFromXml[i, 1]} {XmlTest.DataFromXml[i, 2]} {shown} bytes");
     }
 }
 

@@ -17,7 +17,7 @@ string url;
 		    urlArr[3] = url4;
       // Rows are list items and columns their first three fields. Column 1 is the page each
       // IconN_Butt opens and column 2 is the icon URL.
-      DataFrmXml = new string[4,3];
+      DataFromXml = new string[4,3];
       Download();
       for(int i=0;i<4;i++)
       {
@@ -55,8 +55,8 @@ string url;
       {
         for(int i=0;i<4;i++)
         {
-          if(DataFrmXml[i,2] != null)
-            StartCoroutine(FinishDownload_Image(DataFrmXml[i,2],TextursArr[i],i));
+          if(DataFromXml[i,2] != null)
+            StartCoroutine(FinishDownload_Image(DataFromXml[i,2],TextursArr[i],i));
 
         }
         IsTextDownloadComplete = false;
@@ -67,29 +67,29 @@ string url;
 WWW www;
 XmlDocument xmldoc ;
 
-public static string[,] DataFrmXml ;
+public static string[,] DataFromXml ;
 	/// <summary>
 	/// Static, so button handlers can call it without an instance. Each handler reads a fixed row.
 	/// </summary>
 	public static void Icon1_Butt()
 	{
 		
-		Application.OpenURL(DataFrmXml[0,1]);
+		Application.OpenURL(DataFromXml[0,1]);
 	}	
      public static void Icon2_Butt()
   {
     
-    Application.OpenURL(DataFrmXml[1,1]);
+    Application.OpenURL(DataFromXml[1,1]);
   }
 	public static void Icon3_Butt()
 	{
 		
-		Application.OpenURL(DataFrmXml[2,1]);
+		Application.OpenURL(DataFromXml[2,1]);
 	}
   public static void Icon4_Butt()
   {
     
-    Application.OpenURL(DataFrmXml[3,1]);
+    Application.OpenURL(DataFromXml[3,1]);
   }
 void Download()
 {
@@ -107,14 +107,14 @@ IEnumerator FinishDownload(string url) {
 	    xmldoc = doc;
        // Only the first four items and three fields are kept. Extra nodes are ignored, and shorter
        // lists leave the remaining entries null.
-       int itemCount = Mathf.Min(xmldoc.DocumentElement.ChildNodes.Count, DataFrmXml.GetLength(0));
+       int itemCount = Mathf.Min(xmldoc.DocumentElement.ChildNodes.Count, DataFromXml.GetLength(0));
        for(int i=0;i<itemCount;i++) 
 	    {
           XmlNode item = xmldoc.DocumentElement.ChildNodes[i];
-          int fieldCount = Mathf.Min(item.ChildNodes.Count, DataFrmXml.GetLength(1));
+          int fieldCount = Mathf.Min(item.ChildNodes.Count, DataFromXml.GetLength(1));
           for(int j=0;j<fieldCount;j++)
           {
-            DataFrmXml[i,j] = item.ChildNodes[j].InnerText;
+            DataFromXml[i,j] = item.ChildNodes[j].InnerText;
           }
 	   }
        IsTextDownloadComplete = true;

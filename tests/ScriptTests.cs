@@ -70,12 +70,12 @@ public class ScriptTests
     public void AppsListKeepsFourItemsOfThreeFieldsAndRefetchesOnReturn()
     {
         var list = AppsList(5);
-        Assert.Equal(new[] { "a1", "p1", "http://apps.example/i1.png", "a2" }, XmlTest.DataFrmXml.Cast<string>().Take(4));
-        Assert.Equal("a4", XmlTest.DataFrmXml[3, 0]);
+        Assert.Equal(new[] { "a1", "p1", "http://apps.example/i1.png", "a2" }, XmlTest.DataFromXml.Cast<string>().Take(4));
+        Assert.Equal("a4", XmlTest.DataFromXml[3, 0]);
         Assert.Equal(0.3f, list.Icons[3].animation["TestAnim1"].speed);
         WriteApps(9, 1);
         Engine.Frame(0.1f, "Return");
-        Assert.Equal("a9", XmlTest.DataFrmXml[0, 0]);
+        Assert.Equal("a9", XmlTest.DataFromXml[0, 0]);
     }
 
     [Fact]
@@ -86,7 +86,7 @@ public class ScriptTests
         var list = AppsList(1);
         Engine.Frame(0.1f);
         Assert.Empty(errors.ToString());
-        Assert.Null(XmlTest.DataFrmXml[1, 0]);
+        Assert.Null(XmlTest.DataFromXml[1, 0]);
         Assert.Single(list.Icons[0].GetComponents<UITexture>());
     }
 
